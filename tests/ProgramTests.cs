@@ -47,6 +47,7 @@ public class ProgramTests {
 		bool stayed = false;
 		WhenOpen(1, form => {
 			WhenOpen(2, box => {
+				// Mono's message box form keeps its text in a private field.
 				message = (String)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box);
 				((Button)box.AcceptButton).PerformClick();
 			});
