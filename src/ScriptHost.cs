@@ -15,11 +15,11 @@ public class ScriptHost : GlobalScope {
 		Microsoft.JScript.Import.JScriptImport("System.Windows.Forms", engine);
 		Microsoft.JScript.Import.JScriptImport("System.Drawing", engine);
 		Microsoft.JScript.Import.JScriptImport("Accessibility", engine);
-		RunningSystemCommands RunningSystemCommands = new RunningSystemCommands();
-		((INeedEngine)RunningSystemCommands).SetEngine(engine);
+		RunningSystemCommands form = new RunningSystemCommands();
+		((INeedEngine)form).SetEngine(engine);
 		// This blocks until the form closes, so the null return only happens after the window is
 		// gone.
-		System.Windows.Forms.Application.Run(RunningSystemCommands);
+		System.Windows.Forms.Application.Run(form);
 		return null; 
 	}
 }
