@@ -96,8 +96,7 @@ public class RunningSystemCommands : System.Windows.Forms.Form, INeedEngine {
 		this.UthingoLogo.Location = new System.Drawing.Point(10, 380);
 		this.UthingoLogo.ImageLocation = "asset_b.hcx";
 		this.Controls.Add(UthingoLogo);
-		System.Windows.Forms.PictureBox UthingoLogoLuckySix = this.UthingoLogo;
-		return UthingoLogoLuckySix;
+		return this.UthingoLogo;
 	}
 	public virtual System.Windows.Forms.PictureBox HollyWoodLogoLuckySix() {
 		this.HollyWoodLogo.Size = new System.Drawing.Size(300, 150);
@@ -105,8 +104,7 @@ public class RunningSystemCommands : System.Windows.Forms.Form, INeedEngine {
 		this.HollyWoodLogo.Location = new System.Drawing.Point(240, 380);
 		this.HollyWoodLogo.ImageLocation = "asset_c.hcx";
 		this.Controls.Add(HollyWoodLogo);
-		System.Windows.Forms.PictureBox HollyWoodLogoLuckySix = this.HollyWoodLogo;
-		return HollyWoodLogoLuckySix;
+		return this.HollyWoodLogo;
 	}
 	public virtual System.Windows.Forms.PictureBox UkLogoLuckySix() {
 		this.UkWoodLogo.Size = new System.Drawing.Size(300, 150);
@@ -114,8 +112,7 @@ public class RunningSystemCommands : System.Windows.Forms.Form, INeedEngine {
 		this.UkWoodLogo.Location = new System.Drawing.Point(550, 380);
 		this.UkWoodLogo.ImageLocation = "asset_d.hcx";
 		this.Controls.Add(UkWoodLogo);
-		System.Windows.Forms.PictureBox UkLogoLuckySix = this.UkWoodLogo;
-		return UkLogoLuckySix;
+		return this.UkWoodLogo;
 	}
 	public virtual System.Windows.Forms.PictureBox LogoLuckySix() {
 		this.Logo.Size = new System.Drawing.Size(400, 150);
@@ -124,8 +121,7 @@ public class RunningSystemCommands : System.Windows.Forms.Form, INeedEngine {
 		this.Logo.Location = new System.Drawing.Point(0, 0);
 		this.Logo.ImageLocation = "asset_a.hcx";
 		this.Controls.Add(Logo);
-		System.Windows.Forms.PictureBox LogoLuckySix = this.Logo;
-		return LogoLuckySix;
+		return this.Logo;
 	}
 	/// <summary>
 	/// Nothing sets Location, so the panel keeps the default origin and spans the full 800 pixel
@@ -137,8 +133,7 @@ public class RunningSystemCommands : System.Windows.Forms.Form, INeedEngine {
 		this.MyPanel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 		this.MyPanel.Name = "This is a panel";
 		this.Controls.Add(MyPanel);
-		System.Windows.Forms.Panel panel = this.MyPanel;
-		return panel;
+		return this.MyPanel;
 	}
 	public virtual void AboutCompanyDetails()
 	{
@@ -182,8 +177,7 @@ public class RunningSystemCommands : System.Windows.Forms.Form, INeedEngine {
 		this.PickHotBall.Name = "Quick Pick Lucky Hot Ball";
 		this.PickHotBall.Location = new System.Drawing.Point(370, 300);
 		this.Controls.Add(PickHotBall);
-		RunningSystemCommands RenderPickButtons = this;
-		return RenderPickButtons;
+		return this;
 	}
 	public virtual System.Windows.Forms.Panel RenderButtonPanel()
 	{
@@ -192,8 +186,7 @@ public class RunningSystemCommands : System.Windows.Forms.Form, INeedEngine {
 		this.MyRenderPanel.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 		this.MyRenderPanel.Name = "This is a panel";
 		this.Controls.Add(MyRenderPanel);
-		System.Windows.Forms.Panel panel = this.MyRenderPanel;
-		return panel;
+		return this.MyRenderPanel;
 	}
 	public virtual void AboutEventHandler(System.Object sender , System.EventArgs e)
 	{
